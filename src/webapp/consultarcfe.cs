@@ -2277,4 +2277,59 @@ public class consultarcfe : GXHttpHandler, System.Web.SessionState.IRequiresSess
    private string sGXsfl_58_idx="0001" ;
 }
 
+
+public class consultarcfe__default : DataStoreHelperBase
+{
+   public override Cursor[] getCursors( )
+   {
+      return new Cursor[] {
+          new Cursor("SELECT FEIDDocFchEmis, FERECDocRecep, FETOTMntPagar, FEIDDocNro, FEIDDocSerie, FEIDDocTipoCFE, FEEMIRUCEmisor, EmpresaId, FEHash, FETOTTpoMoneda, FERECRznSocRecep, FECabId, FEFechaAlta FROM FECab ORDER BY EmpresaId, FEIDDocTipoCFE, FEIDDocSerie, FEIDDocNro", new string[] {})
+         ,new Cursor("SELECT EmpresaId, EmpresaLogo_GXI, EmpresaRUC, EmpresaLogo FROM Empresa WHERE EmpresaId = @AV9EmpresaID ORDER BY EmpresaId", new string[] {"@AV9EmpresaID"})
+      };
+   }
+
+   public override void getResults( int cursor ,
+                                    IFieldGetter rslt ,
+                                    Object[] buf )
+   {
+      switch ( cursor )
+      {
+            case 0 :
+               ((DateTime[]) buf[0])[0] = rslt.getGXDate(1) ;
+               ((bool[]) buf[1])[0] = rslt.wasNull(1);
+               ((string[]) buf[2])[0] = rslt.getString(2, 20) ;
+               ((bool[]) buf[3])[0] = rslt.wasNull(2);
+               ((decimal[]) buf[4])[0] = rslt.getDecimal(3) ;
+               ((bool[]) buf[5])[0] = rslt.wasNull(3);
+               ((int[]) buf[6])[0] = rslt.getInt(4) ;
+               ((bool[]) buf[7])[0] = rslt.wasNull(4);
+               ((string[]) buf[8])[0] = rslt.getString(5, 2) ;
+               ((bool[]) buf[9])[0] = rslt.wasNull(5);
+               ((short[]) buf[10])[0] = rslt.getShort(6) ;
+               ((bool[]) buf[11])[0] = rslt.wasNull(6);
+               ((long[]) buf[12])[0] = rslt.getLong(7) ;
+               ((bool[]) buf[13])[0] = rslt.wasNull(7);
+               ((long[]) buf[14])[0] = rslt.getLong(8) ;
+               ((string[]) buf[15])[0] = rslt.getVarchar(9) ;
+               ((bool[]) buf[16])[0] = rslt.wasNull(9);
+               ((string[]) buf[17])[0] = rslt.getString(10, 3) ;
+               ((bool[]) buf[18])[0] = rslt.wasNull(10);
+               ((string[]) buf[19])[0] = rslt.getString(11, 150) ;
+               ((bool[]) buf[20])[0] = rslt.wasNull(11);
+               ((long[]) buf[21])[0] = rslt.getLong(12) ;
+               ((DateTime[]) buf[22])[0] = rslt.getGXDate(13) ;
+               return;
+            case 1 :
+               ((long[]) buf[0])[0] = rslt.getLong(1) ;
+               ((string[]) buf[1])[0] = rslt.getVarchar(2) ;
+               ((bool[]) buf[2])[0] = rslt.wasNull(2);
+               ((long[]) buf[3])[0] = rslt.getLong(3) ;
+               ((string[]) buf[4])[0] = rslt.getVarchar(4) ;
+               ((bool[]) buf[5])[0] = rslt.wasNull(4);
+               return;
+      }
+   }
+
+}
+
 }
