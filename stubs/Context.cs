@@ -65,7 +65,6 @@ namespace GeneXus.Application
       internal readonly StringBuilder buffer = new StringBuilder();
       internal bool outputEnabled = true;
       internal bool ajaxMode;
-      internal bool wrapped;
       internal readonly Dictionary<string, IGxDataStore> dataStores = new Dictionary<string, IGxDataStore>(StringComparer.OrdinalIgnoreCase);
       readonly Dictionary<string, string> cookiesSet = new Dictionary<string, string>();
       string theme = "";
@@ -109,7 +108,7 @@ namespace GeneXus.Application
          if ( AppFileExists(file) ) WriteHtmlTextNl("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + file + query + "\"/>");
       }
 
-      bool AppFileExists( string file ) { return File.Exists(Path.Combine(http.Request.PhysicalApplicationPath ?? "", file)); }
+      bool AppFileExists( string file ) { return File.Exists(Path.Combine(http.Request.PhysicalApplicationPath, file)); }
 
       public string GetBuildNumber( int build ) { return build.ToString(); }
       public void SetDefaultTheme( string theme ) { this.theme = theme; }
@@ -118,8 +117,8 @@ namespace GeneXus.Application
 
       public string PathToRelativeUrl( string path )
       {
-         string root = http.Request.PhysicalApplicationPath ?? "";
-         if ( root.Length > 0 && path.StartsWith(root) ) path = path.Substring(root.Length);
+         string root = http.Request.PhysicalApplicationPath;
+         if ( path.StartsWith(root) ) path = path.Substring(root.Length);
          return path.Replace('\\', '/');
       }
 
@@ -175,7 +174,8 @@ namespace GeneXus.Application
             { "gxMessages", GX_msglist.Texts() }, { "gxCommands", a.commands } });
       }
 
-      public void SetWrapped( bool wrapped ) { this.wrapped = wrapped; }
+      // An embedding page takes the panel's output as it is: the panel wraps its grid itself.
+      public void SetWrapped( bool wrapped ) { }
 
       public IGxDataStore GetDataStore( string name )
       {
@@ -197,7 +197,7 @@ namespace GeneXus.Application
       readonly HttpContextBase http;
       public GxWebSession( HttpContextBase http ) { this.http = http; }
       public void Set( string key, string value ) { http.Session[key] = value; }
-      public string Get( string key ) { return http.Session == null ? "" : (http.Session[key] as string ?? ""); }
+      public string Get( string key ) { return http.Session[key] as string ?? ""; }
    }
 
    // What the response holds besides the page's HTML: text that is sent even while the HTML output is off, and headers.

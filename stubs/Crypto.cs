@@ -19,11 +19,11 @@ namespace GeneXus.Encryption
 
       public static string GetServerKey( ) { return serverKey; }
 
-      // The current session's key, made on its first use; a new one where there is no session.
+      // The current session's key, made on its first use; a new one outside a request (a panel run in-process).
       public static string GetEncryptionKey( )
       {
          HttpContext http = HttpContext.Current;
-         if ( http == null || http.Session == null ) return NewKey();
+         if ( http == null ) return NewKey();
          if ( http.Session["GX_ENCRYPTION_KEY"] == null ) http.Session["GX_ENCRYPTION_KEY"] = NewKey();
          return (string)http.Session["GX_ENCRYPTION_KEY"];
       }
