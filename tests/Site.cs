@@ -91,11 +91,7 @@ class Browser
    public List<List<Dictionary<string, object>>> Rows( )
    {
       string data = HttpUtility.HtmlDecode(Regex.Match(Html, "name=\"Grid1ContainerData\"[^>]*? value=\"([^\"]*)\"").Groups[1].Value);
-      return Grid(new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(data));
-   }
-
-   public static List<List<Dictionary<string, object>>> Grid( Dictionary<string, object> grid )
-   {
+      Dictionary<string, object> grid = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(data);
       return ((IEnumerable)grid["Rows"]).Cast<IEnumerable>().Select(r => r.Cast<Dictionary<string, object>>().ToList()).ToList();
    }
 
