@@ -19,6 +19,7 @@ public class RuleTests
 
    // Each case changes the query's filters from: the company's RUT, every type, any series, number and amount,
    // the default period (180 days to today), the receptor of CFEs 1, 2, 3, 5, 6, and the code "abcdef".
+   // An empty code opens nothing, also where a bad value keeps the key from being computed.
    [Theory]
    [InlineData("2,1")]
    [InlineData("1", "vFEIDDOCTIPOCFE=111")]
@@ -32,6 +33,7 @@ public class RuleTests
    [InlineData("", "vFERECDOCRECEP=")]
    [InlineData("2,1,6", "vFEHASH=_ACCLU")]
    [InlineData("", "vFEHASH=abcdeX")]
+   [InlineData("", "vFI=31/02/26", "vFEHASH=")]
    public void QueryListsOnlyWhatEveryFilterLetsThrough( string listed, params string[] changes )
    {
       Assert.Equal(listed, Query(changes).Listed());
