@@ -169,7 +169,7 @@ namespace GeneXus.Application
          HttpAjaxContext a = httpAjaxContext;
          Dictionary<string, object> grids = new Dictionary<string, object>();
          foreach ( KeyValuePair<string, GXWebGrid> g in a.grids ) grids[g.Key] = g.Value.ToData();
-         return new JavaScriptSerializer().Serialize(new Dictionary<string, object> {
+         return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(new Dictionary<string, object> {
             { "gxValues", a.values }, { "gxProps", a.props }, { "gxGrids", grids },
             { "gxMessages", GX_msglist.Texts() }, { "gxCommands", a.commands } });
       }

@@ -210,12 +210,12 @@ namespace GeneXus.WebControls
          return data;
       }
 
-      public string ToJavascriptSource( ) { return new JavaScriptSerializer().Serialize(ToData()); }
+      public string ToJavascriptSource( ) { return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(ToData()); }
 
       // The rows' values alone.
       public string GridValuesHidden( )
       {
-         return new JavaScriptSerializer().Serialize(rows.Select(r => r.cells.Select(c => c["value"]).ToList()).ToList());
+         return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(rows.Select(r => r.cells.Select(c => c["value"]).ToList()).ToList());
       }
    }
 }

@@ -52,6 +52,17 @@ public class RuleTests
       Assert.Equal(listed, b.Listed());
    }
 
+   [Fact]
+   public void ThousandsOfCfesAreListedAndARowOpens( )
+   {
+      Db.Company(912, 210000000912);
+      Db.Exec("INSERT INTO FECab SELECT 912, current_date, g, current_date, 111, 'A', g, 210000000912, @p0, 'Cliente S.A.', 'UYU', 10, 'abcdef' FROM generate_series(1, 2500) g", Db.Receptor);
+      Browser b = new Browser().Open("consultarcfe.aspx?912");
+      b.Post("EENTER.", "vFERECDOCRECEP=" + Db.Receptor, "vFEHASH=abcdef");
+      Assert.Contains("EVDISPLAY.CLICK.2500", b.Html);
+      Assert.Equal(System.Net.HttpStatusCode.Found, b.Post("EVDISPLAY.CLICK.2500", "EMPRESAID_2500=912", "FEFECHAALTA_2500=" + Db.Date(0), "FECABID_2500=2500").StatusCode);
+   }
+
    // consultacomprobante, opened in a new session: no CFE was chosen.
    [Fact]
    public void TheCfeViewWithoutACfeInTheSessionSaysSo( )

@@ -61,7 +61,7 @@ class Browser
    public HttpResponseMessage Send( string path, Dictionary<string, string> form = null )
    {
       HttpResponseMessage r = http.SendAsync(form == null ? new HttpRequestMessage(HttpMethod.Get, Base + "/" + path)
-         : new HttpRequestMessage(HttpMethod.Post, Base + "/" + path) { Content = new FormUrlEncodedContent(form) }).Result;
+         : new HttpRequestMessage(HttpMethod.Post, Base + "/" + path) { Content = new StringContent(string.Join("&", form.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value))), System.Text.Encoding.UTF8, "application/x-www-form-urlencoded") }).Result;
       if ( r.StatusCode == HttpStatusCode.OK ) Html = r.Content.ReadAsStringAsync().Result;
       return r;
    }
