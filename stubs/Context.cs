@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Web;
-using System.Web.Script.Serialization;
 using GeneXus.Data;
 using GeneXus.Resources;
 using GeneXus.Utils;
@@ -169,7 +168,7 @@ namespace GeneXus.Application
          HttpAjaxContext a = httpAjaxContext;
          Dictionary<string, object> grids = new Dictionary<string, object>();
          foreach ( KeyValuePair<string, GXWebGrid> g in a.grids ) grids[g.Key] = g.Value.ToData();
-         return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(new Dictionary<string, object> {
+         return GxWebStd.Json(new Dictionary<string, object> {
             { "gxValues", a.values }, { "gxProps", a.props }, { "gxGrids", grids },
             { "gxMessages", GX_msglist.Texts() }, { "gxCommands", a.commands } });
       }

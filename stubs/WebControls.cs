@@ -11,6 +11,9 @@ namespace GeneXus.WebControls
 {
    public static class GxWebStd
    {
+      // The page's JSON: a grid of thousands of rows goes past the serializer's default 2 MB.
+      internal static string Json( object value ) { return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(value); }
+
       static string Enc( object text ) { return HttpUtility.HtmlAttributeEncode(Convert.ToString(text)); }
 
       public static void gx_html_headers( IGxContext context, int status, string a, string b, GxItemList meta, GxItemList metaequiv )
@@ -125,7 +128,7 @@ namespace GeneXus.WebControls
 
       public string ToJavascriptSource( )
       {
-         return new JavaScriptSerializer().Serialize(new { items = items, value = CurrentValue });
+         return GxWebStd.Json(new { items = items, value = CurrentValue });
       }
    }
 
@@ -210,12 +213,12 @@ namespace GeneXus.WebControls
          return data;
       }
 
-      public string ToJavascriptSource( ) { return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(ToData()); }
+      public string ToJavascriptSource( ) { return GxWebStd.Json(ToData()); }
 
       // The rows' values alone.
       public string GridValuesHidden( )
       {
-         return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(rows.Select(r => r.cells.Select(c => c["value"]).ToList()).ToList());
+         return GxWebStd.Json(rows.Select(r => r.cells.Select(c => c["value"]).ToList()).ToList());
       }
    }
 }
