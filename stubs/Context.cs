@@ -165,12 +165,11 @@ namespace GeneXus.Application
 
       public string getJSONResponse( )
       {
-         HttpAjaxContext a = httpAjaxContext;
          Dictionary<string, object> grids = new Dictionary<string, object>();
-         foreach ( KeyValuePair<string, GXWebGrid> g in a.grids ) grids[g.Key] = g.Value.ToData();
+         foreach ( KeyValuePair<string, GXWebGrid> g in httpAjaxContext.grids ) grids[g.Key] = g.Value.ToData();
          return GxWebStd.Json(new Dictionary<string, object> {
-            { "gxValues", a.values }, { "gxProps", a.props }, { "gxGrids", grids },
-            { "gxMessages", GX_msglist.Texts() }, { "gxCommands", a.commands } });
+            { "gxValues", httpAjaxContext.values }, { "gxProps", httpAjaxContext.props }, { "gxGrids", grids },
+            { "gxMessages", GX_msglist.Texts() }, { "gxCommands", httpAjaxContext.commands } });
       }
 
       // An embedding page takes the panel's output as it is: the panel wraps its grid itself.
